@@ -96,7 +96,7 @@ public class ShopBoostBannerController : MonoBehaviour
 	private void buyPack(string packId) {
 		AppEventHandler.Instance.OnTransactionFinished += onTransactionFinished;
 		if(PatternSystem.instance.GetLoadingComplete()){
-			ShopCharacter.instance.buying = true;
+			ShopCharacter.Instance.buying = true;
 			AlleTro.Bridge.buyProduct (packId);
 		}
 	}
@@ -111,6 +111,7 @@ public class ShopBoostBannerController : MonoBehaviour
 		if (succeded && starterPack.activeSelf){
 			starterPack.SetActive(false);
 			boostPack.SetActive(true);	
+			ShopCharacter.Instance.UnlockStarterPack();
 		}
 		AppEventHandler.Instance.OnTransactionFinished -= onTransactionFinished;
 	}

@@ -1,0 +1,7 @@
+using System;
+
+public class AppEventHandler
+{
+	public static AppEventHandler Instance = new AppEventHandler();
+	public Action<bool> OnTransactionFinished;
+}

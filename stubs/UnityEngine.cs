@@ -1,0 +1,29 @@
+// Stand-in for the Unity engine (not rebuilt): only the members this project calls.
+using System;
+using System.Reflection;
+
+namespace UnityEngine
+{
+	public class SerializeField : Attribute
+	{
+	}
+
+	public class MonoBehaviour
+	{
+		// Calls this script's own method of that name, private ones included, as Unity does.
+		public void SendMessage(string methodName)
+		{
+			GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null);
+		}
+	}
+
+	public class GameObject
+	{
+		public bool activeSelf { get; private set; } = true;
+
+		public void SetActive(bool value)
+		{
+			activeSelf = value;
+		}
+	}
+}
