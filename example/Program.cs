@@ -1,12 +1,11 @@
 #:project ../src/Game.csproj
 #:property PublishAot=false
-// Plays Unity's part: makes the scripts, fills the banner's serialized fields and sends the messages.
+// Plays Unity's part.
 using System;
 using System.Reflection;
 using UnityEngine;
 
 var patternSystem = new PatternSystem();
-var shopCharacter = new ShopCharacter();
 var banner = new ShopBoostBannerController();
 var fields = typeof(ShopBoostBannerController).GetFields(BindingFlags.Instance | BindingFlags.NonPublic);
 foreach (var field in fields)
@@ -15,19 +14,13 @@ foreach (var field in fields)
 void Step(string name, Action action)
 {
 	action();
-	Console.WriteLine("After " + name + ":");
+	Console.WriteLine(name + ":");
 	foreach (var field in fields)
-	{
-		var value = field.GetValue(banner);
-		if (value is UILabel label)
-			Console.WriteLine("  " + field.Name + " = " + label.text);
-		if (value is GameObject pack)
-			Console.WriteLine("  " + field.Name + (pack.activeSelf ? " shown" : " hidden"));
-	}
+		Console.WriteLine("  " + field.Name + ": " + field.GetValue(banner) switch { UILabel label => label.text, GameObject pack => pack.activeSelf ? "shown" : "hidden", _ => "" });
 }
 
-Step("Awake", () => { patternSystem.SendMessage("Awake"); shopCharacter.SendMessage("Awake"); });
-Step("OnEnable, loading not complete", () => banner.SendMessage("OnEnable"));
+Step("Awake", () => { patternSystem.SendMessage("Awake"); new ShopCharacter().SendMessage("Awake"); });
+Step("OnEnable", () => banner.SendMessage("OnEnable"));
 Step("Start", () => patternSystem.SendMessage("Start"));
 Step("OnEnable", () => banner.SendMessage("OnEnable"));
 Step("starter pack click", banner.OnStarterPackClicked);

@@ -4,18 +4,13 @@ namespace Purchases
 {
 	public class Pack
 	{
-		public int ImpulsesAmount;
-		public int ShieldsAmount;
-		public int MultipliersAmount;
-		public int CoinsAmount;
-		public int BucksAmount;
+		public int ImpulsesAmount, ShieldsAmount, MultipliersAmount, CoinsAmount, BucksAmount;
 	}
 
 	public class PurchasesManager
 	{
 		public static PurchasesManager Instance = new PurchasesManager();
 
-		// Keyed by the product id's last part.
 		private Dictionary<string, Pack> packs = new Dictionary<string, Pack>
 		{
 			{ "starterpack", new Pack { ImpulsesAmount = 3, ShieldsAmount = 2, MultipliersAmount = 1, CoinsAmount = 5000, BucksAmount = 50 } },

@@ -1,5 +1,4 @@
-// Stand-in for the store bridge, a billing service (not rebuilt): a small price table, and
-// purchases answered unpaid unless a test sets paid.
+// Stand-in for the store bridge, a billing service: answers unpaid unless a test sets paid.
 using System;
 using System.Collections.Generic;
 
@@ -9,7 +8,6 @@ namespace AlleTro
 	{
 		public static bool paid;
 
-		// Keyed by the product id's last part.
 		private static Dictionary<string, string> prices = new Dictionary<string, string>
 		{
 			{ "starterpack", "$4.99" },

@@ -10,7 +10,6 @@ namespace UnityEngine
 
 	public class MonoBehaviour
 	{
-		// Calls this script's own method of that name, private ones included, as Unity does.
 		public void SendMessage(string methodName)
 		{
 			GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null);
