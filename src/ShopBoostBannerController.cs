@@ -94,8 +94,8 @@ public class ShopBoostBannerController : MonoBehaviour
 	}
 
 	private void buyPack(string packId) {
-		AppEventHandler.Instance.OnTransactionFinished += onTransactionFinished;
 		if(PatternSystem.instance.GetLoadingComplete()){
+			AppEventHandler.Instance.OnTransactionFinished += onTransactionFinished;
 			ShopCharacter.Instance.buying = true;
 			AlleTro.Bridge.buyProduct (packId);
 		}
@@ -113,6 +113,11 @@ public class ShopBoostBannerController : MonoBehaviour
 			boostPack.SetActive(true);	
 			ShopCharacter.Instance.UnlockStarterPack();
 		}
+		AppEventHandler.Instance.OnTransactionFinished -= onTransactionFinished;
+	}
+
+	void OnDestroy()
+	{
 		AppEventHandler.Instance.OnTransactionFinished -= onTransactionFinished;
 	}
 }

@@ -59,7 +59,7 @@ public class BannerTests
 	{
 		banner.SendMessage("OnEnable");
 		banner.OnStarterPackClicked();
-		Assert.Null(Text("starterPackPrice"));
+		Assert.Null(AppEventHandler.Instance.OnTransactionFinished);
 		AssertShown(true, true);
 		Assert.Equal("", bought.ToString());
 	}
